@@ -62,7 +62,9 @@ namespace ELNOBEX.Client
     private void btnProcess_Click(object sender, EventArgs e)
     {
       // The preview is shown in the output box first so the feature map has an image even if
-      // Execute returns early.
+      // Execute returns early; an earlier feature map is freed, never the preview itself.
+      if (picBoxOutput.Image != picBoxPreview.Image)
+        picBoxOutput.Image?.Dispose();
       picBoxOutput.Image = picBoxPreview.Image;
       Execute();
     }
@@ -75,7 +77,10 @@ namespace ELNOBEX.Client
       openFileDialog.Title = "Select an image to open";
       if (openFileDialog.ShowDialog() == DialogResult.OK)
       {
+        // The earlier picture is freed, which also releases its file.
+        Image previous = picBoxPreview.Image;
         picBoxPreview.Image = Image.FromFile(openFileDialog.FileName);
+        previous?.Dispose();
 
         lblWidth.Text = picBoxPreview.Image.Width.ToString() + " px";
         lblHeight.Text = picBoxPreview.Image.Height.ToString() + " px";
@@ -174,10 +179,10 @@ namespace ELNOBEX.Client
       // tolerance changes; a direction change reuses the existing setup and just reruns detection.
       if (!isInitialised)
       {
-        // With no angle tolerance picked from the list (SelectedIndex is -1 even while the box
-        // shows "8"), a tolerance of 1 is passed.
+        // With no angle tolerance picked from the list (SelectedIndex is -1 once the box's text is
+        // typed), the number the box shows is passed; text that is no number gives 1.
         if (cmbEdgeAngleTolerance.SelectedIndex < 0)
-          Wrapper.InitialiseCore(ImageWidth, ImageHeight, Stride, trkBarMinBrightnessDiffTolerance.Value, 1);
+          Wrapper.InitialiseCore(ImageWidth, ImageHeight, Stride, trkBarMinBrightnessDiffTolerance.Value, int.TryParse(cmbEdgeAngleTolerance.Text, out int typedTolerance) ? typedTolerance : 1);
         else
           Wrapper.InitialiseCore(ImageWidth, ImageHeight, Stride, trkBarMinBrightnessDiffTolerance.Value, Convert.ToInt32(cmbEdgeAngleTolerance.SelectedItem));
 
@@ -206,6 +211,8 @@ namespace ELNOBEX.Client
       byte[] array = Tools.OutlineFeatures(Indices, Directions, _pixelArray.Length, FeaturePointCount, DirectionToDisplay);
 
       Bitmap newBitmap = Tools.GetBitmap(array, Stride, ImageWidth, ImageHeight);
+      if (picBoxOutput.Image != picBoxPreview.Image)
+        picBoxOutput.Image?.Dispose();
       picBoxOutput.Image = newBitmap;
 
       // EdgeMetricsDecoded must be rebuilt here because the click tooltip indexes into it with the
@@ -214,6 +221,7 @@ namespace ELNOBEX.Client
 
       EdgeMetricsArray = Tools.GetEdgeMetricsForDisplay(Indices, EdgeMetrics, _pixelArray.Length, FeaturePointCount);
       Bitmap EdgeMetricsBitmap = Tools.GetBitmap(EdgeMetricsArray, Stride, ImageWidth, ImageHeight);
+      picBoxEdgeMetrics.Image?.Dispose();
       picBoxEdgeMetrics.Image = EdgeMetricsBitmap;
 
 
@@ -271,9 +279,11 @@ namespace ELNOBEX.Client
             // start Y, end X, end Y) are drawn, so count is treated as a multiple of 10.
             i = i + 10;
           }
+          pen.Dispose();
 
         }
 
+        picBoxPolyline.Image?.Dispose();
         picBoxPolyline.Image = BluePrintBitmap;
         picBoxPolyline.Size = picBoxOutput.Size;
         picBoxPolyline.SizeMode = PictureBoxSizeMode.Zoom; 

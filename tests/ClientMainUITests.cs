@@ -172,6 +172,12 @@ namespace ELNOBEX.Client.Tests
 
       angles.SelectedIndex = 14;
       Assert.Equal("0", Find<Label>("lblFeatures").Text);
+
+      // A typed tolerance leaves no item selected; the next run takes the number the box shows.
+      angles.SelectedIndex = -1;
+      ((Control)typeof(ComboBox).GetField("textbox_ctrl", Hidden).GetValue(angles)).Text = "16";
+      Load(Pictures.Ramp());
+      Assert.Equal("16", Process());
     }
 
     [Fact]
