@@ -10,7 +10,7 @@ namespace ELNOBEX.Client
   public partial class ClientMainUI : Form
   {
     private int Stride = 0;
-    private int BitsPerPixel = 0;
+    private int BytesPerPixel = 0;
 
     private static bool isInitialised = false;
     private static int DirectionToDisplay = -1;
@@ -144,7 +144,7 @@ namespace ELNOBEX.Client
 
         // The index scales x and y by 4 bytes per pixel, so EdgeMetricsDecoded is read per byte
         // slot; for a 100 px wide image, point (2, 1) reads element 1*100*4 + 2*4 = 408.
-        int i = y * img.Width * BitsPerPixel + x * BitsPerPixel; // 4 is BytesPerPixel
+        int i = y * img.Width * BytesPerPixel + x * BytesPerPixel;
         int value = EdgeMetricsDecoded[i];
         string str = string.Empty;
 
@@ -160,7 +160,7 @@ namespace ELNOBEX.Client
 
     private unsafe void Execute()
     {
-      BitsPerPixel = 4;
+      BytesPerPixel = 4;
 
       Bitmap bmp = (Bitmap)picBoxPreview.Image;
       if (bmp == null)
@@ -170,7 +170,7 @@ namespace ELNOBEX.Client
       PixelArrayCount = _pixelArray.Length;
 
       // Stride assumes 4 bytes per pixel with no row padding, so width 640 gives 2560.
-      Stride = bmp.Width * BitsPerPixel;
+      Stride = bmp.Width * BytesPerPixel;
 
       int ImageWidth = bmp.Width;
       int ImageHeight = bmp.Height;
@@ -217,7 +217,7 @@ namespace ELNOBEX.Client
 
       // EdgeMetricsDecoded must be rebuilt here because the click tooltip indexes into it with the
       // current image size.
-      EdgeMetricsDecoded = Tools.GetEdgeMetrics(Indices, EdgeMetrics, ImageWidth, ImageHeight, BitsPerPixel, FeaturePointCount);
+      EdgeMetricsDecoded = Tools.GetEdgeMetrics(Indices, EdgeMetrics, ImageWidth, ImageHeight, BytesPerPixel, FeaturePointCount);
 
       EdgeMetricsArray = Tools.GetEdgeMetricsForDisplay(Indices, EdgeMetrics, _pixelArray.Length, FeaturePointCount);
       Bitmap EdgeMetricsBitmap = Tools.GetBitmap(EdgeMetricsArray, Stride, ImageWidth, ImageHeight);
