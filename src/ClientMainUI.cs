@@ -95,8 +95,7 @@ namespace ELNOBEX.Client
     {
       KeyValuePair<string, int> pair = (KeyValuePair<string, int>)cmbDirections.SelectedItem;
 
-      int dir = Convert.ToInt32(pair.Value);
-      DirectionToDisplay = dir;
+      DirectionToDisplay = pair.Value;
 
       Execute();
     }
@@ -146,9 +145,7 @@ namespace ELNOBEX.Client
         // slot; for a 100 px wide image, point (2, 1) reads element 1*100*4 + 2*4 = 408.
         int i = y * img.Width * BytesPerPixel + x * BytesPerPixel;
         int value = EdgeMetricsDecoded[i];
-        string str = string.Empty;
-
-        str = value.ToString();
+        string str = value.ToString();
         str += " (" + x.ToString() + ", " + y.ToString() + ")";
 
         toolTip.Show(str, picBoxEdgeMetrics, new Point(10, 10));
