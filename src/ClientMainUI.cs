@@ -19,7 +19,6 @@ namespace ELNOBEX.Client
     private static unsafe int* EdgeMetrics;
     private static int[] EdgeMetricsDecoded;
     private static byte[] EdgeMetricsArray;
-    private static int PixelArrayCount = 0;
     private ToolTip toolTip = new ToolTip();
 
     public ClientMainUI()
@@ -164,7 +163,6 @@ namespace ELNOBEX.Client
         return;
 
       byte[] _pixelArray = Tools.GetBytes(bmp);
-      PixelArrayCount = _pixelArray.Length;
 
       // Stride assumes 4 bytes per pixel with no row padding, so width 640 gives 2560.
       Stride = bmp.Width * BytesPerPixel;
@@ -226,9 +224,6 @@ namespace ELNOBEX.Client
 
     private unsafe void DrawSegments()
     {
-
-      // PixelArrayCount comes from the last Execute; before any run it is 0.
-      byte[] _byteArray = new byte[PixelArrayCount];
 
       int count = Wrapper.SegmentPropertyCount;
       int[] _segmentProperties = new int[count];
